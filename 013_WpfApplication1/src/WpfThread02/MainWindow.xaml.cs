@@ -25,14 +25,18 @@ namespace WpfThread02
 
             for (int i = 0; i < 1000; i++)
             {
-                ellipse = new Ellipse();
-                ellipse.Width = ellipse.Height = rnd.Next(10, 100);
-                Color color= Color.FromRgb((byte)rnd.Next(256), (byte)rnd.Next(256), (byte)rnd.Next(256));
-                ellipse.Fill = new SolidColorBrush(color);
+                // only the window's thread may create the ellipse and touch canvas
+                Dispatcher.Invoke(() =>
+                {
+                    ellipse = new Ellipse();
+                    ellipse.Width = ellipse.Height = rnd.Next(10, 100);
+                    Color color= Color.FromRgb((byte)rnd.Next(256), (byte)rnd.Next(256), (byte)rnd.Next(256));
+                    ellipse.Fill = new SolidColorBrush(color);
 
-                Canvas.SetTop(ellipse, rnd.Next(300));
-                Canvas.SetLeft(ellipse, rnd.Next(300)); 
-                canvas.Children.Add(ellipse);
+                    Canvas.SetTop(ellipse, rnd.Next(300));
+                    Canvas.SetLeft(ellipse, rnd.Next(300)); 
+                    canvas.Children.Add(ellipse);
+                });
                 Thread.Sleep(20);
             }
         }
