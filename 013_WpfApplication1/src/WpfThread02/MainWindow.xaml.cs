@@ -15,7 +15,6 @@ namespace WpfThread02
         public MainWindow()
         {
             InitializeComponent();
-            Thread thrd = Thread.CurrentThread;
         }
 
         public void Paint()
