@@ -8,7 +8,7 @@ namespace LockSample01
         static void Main(string[] args)
         {
             var threadSafeObject = new ThreadSafe();
-            var thread1 = new System.Threading.Thread(threadSafeObject.DoTask);
+            var thread1 = new Thread(threadSafeObject.DoTask);
             thread1.Start();
             threadSafeObject.DoTask();
         }
