@@ -3,5 +3,5 @@ namespace ProcessInvestigating;
 using System.Windows;
 using System.Windows.Controls;
 
-public partial class App : System.Windows.Application {
+public partial class App : Application {
 }

@@ -5,7 +5,7 @@ using System.Diagnostics;
 using System.Windows;
 using System.Windows.Controls;
 
-public partial class MainWindow : System.Windows.Window {
+public partial class MainWindow : Window {
 
     private List<MyProcess> processList = new List<MyProcess>();
 
